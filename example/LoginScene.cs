@@ -1,6 +1,5 @@
 // The start: does the engine's part for the login scene.
 using System;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
@@ -18,8 +17,6 @@ public static class LoginScene
         var manager = new PlayfabManager
         {
             messageText = new Text(),
-            emailInput = email,
-            passwordInput = password,
             loginRegisterBox = new GameObject(),
             loggedInText = new GameObject { activeSelf = false }
         };
@@ -30,7 +27,7 @@ public static class LoginScene
     // One frame with the key pressed.
     public static void Play(ChangeInput changeInput, string key)
     {
-        Input.keys = key.Replace("Shift", "LeftShift").Split('+').Select(Enum.Parse<KeyCode>).ToArray();
+        Input.keys = Array.ConvertAll(key.Split('+'), Enum.Parse<KeyCode>);
         changeInput.SendMessage("Update");
     }
 

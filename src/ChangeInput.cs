@@ -22,7 +22,7 @@ public class ChangeInput : MonoBehaviour
     {
         // Shift+Tab is checked first; otherwise the plain Tab branch would also match and move
         // focus forward.
-        if (Input.GetKeyDown(KeyCode.Tab) && Input.GetKey(KeyCode.LeftShift) == true)
+        if (Input.GetKeyDown(KeyCode.Tab) && (Input.GetKey(KeyCode.LeftShift) || Input.GetKey(KeyCode.RightShift)))
         {
             // Nothing may be selected after a click on empty space; then the key press does
             // nothing.

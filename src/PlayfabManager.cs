@@ -23,8 +23,12 @@ public class PlayfabManager : MonoBehaviour
 
     public void LoginButton()
     {
-        // The id comes from PlayerPrefs key "Account"; if it is missing, GetString returns an
-        // empty string. CreateAccount makes a new account for an id not seen before.
+        // The id comes from PlayerPrefs key "Account"; a fresh install stores a new one.
+        // CreateAccount makes a new account for an id not seen before.
+        if (PlayerPrefs.GetString("Account") == "")
+        {
+            PlayerPrefs.SetString("Account", System.Guid.NewGuid().ToString());
+        }
         var request = new LoginWithCustomIDRequest
         {
             TitleId = "YOUR_TITLE_ID",

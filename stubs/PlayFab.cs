@@ -1,4 +1,4 @@
-// Stand-in for the PlayFab sign-in service: accounts in memory, answers at once, no network.
+// Stand-in for the PlayFab sign-in service: accounts in memory, no network.
 using System;
 using System.Collections.Generic;
 using PlayFab.ClientModels;

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, with only the members used; each script is its own object.
+// Stand-in for the Unity engine; each script is its own object.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -13,20 +13,15 @@ namespace UnityEngine
         public void SetActive(bool value) => activeSelf = value;
         public T GetComponent<T>() => this is T found ? found : default;
 
-        // As the engine calls Start and Update.
         public void SendMessage(string methodName) => GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
     }
 
-    public class MonoBehaviour : GameObject
-    {
-        public GameObject gameObject => this;
-    }
+    public class MonoBehaviour : GameObject { }
 
-    public enum KeyCode { Tab, LeftShift, Return }
+    public enum KeyCode { Tab, LeftShift, RightShift, Return }
 
     public static class Input
     {
-        // Set by the host for each frame.
         public static KeyCode[] keys = [];
 
         public static bool GetKeyDown(KeyCode key) => keys.Contains(key);
@@ -41,6 +36,7 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         public static string GetString(string key) => Environment.GetEnvironmentVariable(key) ?? "";
+        public static void SetString(string key, string value) => Environment.SetEnvironmentVariable(key, value);
     }
 
     public class HeaderAttribute(string header) : Attribute
@@ -74,7 +70,7 @@ namespace UnityEngine.UI
         public bool interactable = true;
         public Selectable selectOnUp, selectOnDown;
 
-        public void Select() => EventSystems.EventSystem.current.currentSelectedGameObject = gameObject;
+        public void Select() => EventSystems.EventSystem.current.currentSelectedGameObject = this;
         public Selectable FindSelectableOnUp() => selectOnUp;
         public Selectable FindSelectableOnDown() => selectOnDown;
     }

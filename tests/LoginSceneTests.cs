@@ -12,7 +12,7 @@ public class LoginSceneTests
         changeInput.SendMessage("Start");
         Play(changeInput, "Tab");
         Play(changeInput, "Tab");
-        Play(changeInput, "Shift+Tab");
+        Play(changeInput, "LeftShift+Tab");
         Assert.Equal("Password", EventSystem.current.currentSelectedGameObject.name);
         EventSystem.current.currentSelectedGameObject = null;
         Play(changeInput, "Tab");
@@ -22,7 +22,7 @@ public class LoginSceneTests
     [Fact]
     public void ReturnLogsIn()
     {
-        System.Environment.SetEnvironmentVariable("Account", "alice");
+        System.Environment.SetEnvironmentVariable("Account", null);
         var (manager, changeInput) = Build();
         changeInput.submitButton.interactable = false;
         Play(changeInput, "Return");
@@ -30,6 +30,7 @@ public class LoginSceneTests
         changeInput.submitButton.interactable = true;
         Play(changeInput, "Return");
         Assert.Equal(("Logged in!", false, true, "MainMenu"), (manager.messageText.text, manager.loginRegisterBox.activeSelf, manager.loggedInText.activeSelf, SceneManager.loadedScene));
-        Assert.Contains("[\"alice\"]", PlayFab.PlayFabClientAPI.customIds);
+        manager.LoginButton();
+        Assert.NotEqual("[\"\"]", Assert.Single(PlayFab.PlayFabClientAPI.customIds));
     }
 }
