@@ -46,7 +46,7 @@ public class ChangeInput : MonoBehaviour
         } else if (Input.GetKeyDown(KeyCode.Return))
         {
             // Enter does nothing while the button is not interactable.
-            if(submitButton.interactable == true)
+            if(submitButton.interactable)
             {
                 submitButton.onClick.Invoke();
                 Debug.Log("Button pressed");
